@@ -216,6 +216,7 @@ namespace 磁力搜索
             this.listView1.UseCompatibleStateImageBehavior = false;
             this.listView1.View = View.Details;
             this.listView1.SelectedIndexChanged += new EventHandler(this.listView1_SelectedIndexChanged);
+            this.listView1.MouseDoubleClick += new MouseEventHandler(this.listView1_MouseDoubleClick);
             // 
             // columnHeader1
             // 
@@ -368,10 +369,12 @@ namespace 磁力搜索
             this.bar1.CanDockTop = false;
             this.bar1.CanHide = true;
             this.bar1.CanUndock = false;
+            this.bar1.Controls.Add(this.panelDockContainer1);
             this.bar1.Controls.Add(this.panelDockContainer2);
             this.bar1.DockTabAlignment = eTabStripAlignment.Top;
             this.bar1.Font = new Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.bar1.Items.AddRange(new BaseItem[] {
+            this.dockContainerItem3,
             this.dockContainerItem13});
             this.bar1.LayoutType = eLayoutType.DockContainer;
             this.bar1.Location = new Point(0, 0);
@@ -553,7 +556,7 @@ namespace 磁力搜索
             this.Down.Style = eDotNetBarStyle.Metro;
             this.Down.TabIndex = 3;
             this.Down.Text = "下载";
-            this.Down.Click += new EventHandler(this.Down_Click_1);
+            this.Down.Click += new EventHandler(this.Down_Click);
             // 
             // Copy
             // 
@@ -565,6 +568,7 @@ namespace 磁力搜索
             this.Copy.Style = eDotNetBarStyle.Metro;
             this.Copy.TabIndex = 2;
             this.Copy.Text = "复制";
+            this.Copy.Click += new EventHandler(this.copy_Click);
             // 
             // Play
             // 
@@ -576,6 +580,7 @@ namespace 磁力搜索
             this.Play.Style = eDotNetBarStyle.Metro;
             this.Play.TabIndex = 1;
             this.Play.Text = "播放";
+            this.Play.Click += new EventHandler(this.buttonX1_Click);
             // 
             // Search
             // 

@@ -1,0 +1,13 @@
+namespace DotNet.Utilities
+{
+    /// <summary>
+    /// Values shared between forms.
+    /// </summary>
+    public class Class1
+    {
+        /// <summary>
+        /// The magnet link of the row last selected in the results list.
+        /// </summary>
+        public static string aaa;
+    }
+}
