@@ -24,7 +24,7 @@ namespace DotNet.Utilities
                 request.ContentType = item.ContentType;
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 {
-                    string charset = new System.Net.Mime.ContentType(response.ContentType).CharSet;
+                    string charset = string.IsNullOrEmpty(response.ContentType) ? null : new System.Net.Mime.ContentType(response.ContentType).CharSet;
                     Encoding encoding = charset == null ? Encoding.UTF8 : Encoding.GetEncoding(charset);
                     using (StreamReader reader = new StreamReader(response.GetResponseStream(), encoding))
                     {
