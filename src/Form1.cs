@@ -846,15 +846,15 @@ namespace 磁力搜索
 
         private void buttonX1_Click(object sender, EventArgs e)
         {
+			if (this.listView1.SelectedItems.Count == 0) return;
 			Play play = new Play();
-			// Requires a selected row. SelectedItems[0] throws ArgumentOutOfRangeException when
-			// none is selected.
 			play.cili = listView1.SelectedItems[0].SubItems[1].Text;
 			play.ShowDialog();
         }
 
         private void Down_Click(object sender, EventArgs e)
         {
+            if (this.listView1.SelectedItems.Count == 0) return;
             string link = this.listView1.SelectedItems[0].SubItems[1].Text;
             // Only magnet links are started. Process.Start hands the URI to the shell, which opens
             // the application registered for the magnet scheme.

@@ -187,6 +187,7 @@ namespace 磁力搜索.Tests
         public void PlayOpensThePlayDialogWithTheSelectedLink()
         {
             Search("ubuntu");
+            Find<Button>("Play").PerformClick();
             Select(4);
             string title = null, shown = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -206,6 +207,17 @@ namespace 磁力搜索.Tests
 
             Assert.Equal("播放", title);
             Assert.Equal(Results.Items[4].SubItems[1].Text, shown);
+        }
+
+        [Fact]
+        public void DownloadHandsTheSelectedLinkOnAndNeedsARow()
+        {
+            Search("ubuntu");
+            Find<Button>("Down").PerformClick();
+
+            Select(0);
+            // No program is registered for magnet links here, so the hand-off itself fails.
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => Find<Button>("Down").PerformClick());
         }
 
         [Fact]
