@@ -580,7 +580,7 @@ namespace 磁力搜索
             this.Play.Style = eDotNetBarStyle.Metro;
             this.Play.TabIndex = 1;
             this.Play.Text = "播放";
-            this.Play.Click += new EventHandler(this.buttonX1_Click);
+            this.Play.Click += new EventHandler(this.Play_Click);
             // 
             // Search
             // 
@@ -844,7 +844,7 @@ namespace 磁力搜索
            
         }
 
-        private void buttonX1_Click(object sender, EventArgs e)
+        private void Play_Click(object sender, EventArgs e)
         {
 			if (this.listView1.SelectedItems.Count == 0) return;
 			Play play = new Play();
