@@ -792,7 +792,7 @@ namespace 磁力搜索
             {
                 // Publishes the focused row's magnet link through the shared static field for use
                 // outside this form.
-                DotNet.Utilities.Class1.aaa = this.listView1.FocusedItem.SubItems[1].Text;
+                DotNet.Utilities.SharedValues.MagnetLink = this.listView1.FocusedItem.SubItems[1].Text;
             }
         }
 

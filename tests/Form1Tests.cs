@@ -180,7 +180,7 @@ namespace 磁力搜索.Tests
         {
             Search("ubuntu");
             Select(3);
-            Assert.Equal("magnet:?xt=urn:btih:C8F7DA550B58A011134603E1EA2CA7FE2458342D", DotNet.Utilities.Class1.aaa);
+            Assert.Equal("magnet:?xt=urn:btih:C8F7DA550B58A011134603E1EA2CA7FE2458342D", DotNet.Utilities.SharedValues.MagnetLink);
         }
 
         [Fact]

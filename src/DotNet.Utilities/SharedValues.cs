@@ -3,11 +3,11 @@ namespace DotNet.Utilities
     /// <summary>
     /// Values shared between forms.
     /// </summary>
-    public class Class1
+    public class SharedValues
     {
         /// <summary>
         /// The magnet link of the row last selected in the results list.
         /// </summary>
-        public static string aaa;
+        public static string MagnetLink;
     }
 }
