@@ -742,8 +742,7 @@ namespace 磁力搜索
             };
             //得到HTML代码
             DotNet.Utilities.HttpResult result = http.GetHtml(item);
-            string html = result.Html;
-            return html;
+            return result.Html;
         }
 
         private void listView1_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -860,7 +859,7 @@ namespace 磁力搜索
             // the application registered for the magnet scheme.
             if (link.StartsWith("magnet:", StringComparison.OrdinalIgnoreCase))
             {
-                var ddd = System.Diagnostics.Process.Start(link);
+                System.Diagnostics.Process.Start(link);
             }
         }
 
